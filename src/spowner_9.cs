@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles randomNumber 8, the highest value Range(1, 9) returns.
+/// </summary>
+public class spowner_9 : MonoBehaviour
+{
+    public Rigidbody cristal;
+    public Transform spowner;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (collision_cristal.randomNumber == 8.0f)
+        {
+            if (collision_cristal.cristalCheck == 8.0f)
+            {
+                collision_cristal.randomNumber = Random.Range(1, 9);
+            }
+            else
+            {
+                Rigidbody r = Instantiate(cristal, spowner.position, spowner.rotation);
+                collision_cristal.randomNumber = 0.0f;
+                // Records this spawner as the last one used.
+                collision_cristal.cristalCheck = 8.0f;
+            }
+        }
+    }
+}
