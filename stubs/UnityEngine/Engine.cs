@@ -70,12 +70,13 @@ namespace UnityEngine
             catch (TargetInvocationException e) { log.Add(e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
         }
 
+        /// <summary>A snapshot, so that objects made or destroyed meanwhile don't disturb the loop.</summary>
         static IEnumerable<MonoBehaviour> Behaviours(IEnumerable<GameObject> gos) =>
             gos.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
 
         static void StartPending()
         {
-            foreach (MonoBehaviour b in Behaviours(objects.ToList()))
+            foreach (MonoBehaviour b in Behaviours(objects))
             {
                 if (b.started || !b.gameObject.live) continue;
                 b.started = true;
@@ -98,10 +99,9 @@ namespace UnityEngine
                 foreach (MonoBehaviour s in Behaviours(new[] { b })) Send(s, "OnCollisionEnter", false, new Collision { gameObject = a });
             }
             contacts.Clear();
-            List<GameObject> live = objects.ToList();
-            foreach (MonoBehaviour b in Behaviours(live)) Send(b, "Update");
+            foreach (MonoBehaviour b in Behaviours(objects)) Send(b, "Update");
             StartPending();
-            foreach (MonoBehaviour b in Behaviours(objects.ToList())) Send(b, "OnGUI");
+            foreach (MonoBehaviour b in Behaviours(objects)) Send(b, "OnGUI");
             List<Timer> due = timers.Where(t => t.due <= time).OrderBy(t => t.due).ToList();
             foreach (Timer t in due)
             {
