@@ -33,11 +33,11 @@ public class monstre_2 : MonoBehaviour
     {
         // Projectiles are matched by name, so this relies on Unity naming instances of the prefab
         // with the "(Clone)" suffix.
-        if (col.gameObject.name == "shoot_collider_1(Clone)")
+        if (col.gameObject.name == "shoot_collider_1(Clone)" && !IsInvoking("spown_monstre_2"))
         {
             GetComponent<Animation>().Play("tombe");
             monstre_light_2 = 1;
-            // A second hit while the monster is down queues another respawn.
+            // Only a standing monster falls: while it is down its respawn is already waiting.
             Invoke("spown_monstre_2", 7.0f);
 
         }

@@ -168,15 +168,17 @@ public class Jobs
         Host host = Play.Level();
         for (int n = 1; n <= 4; n++)
         {
-            List<string> hit = host.Runs("wait 0.5", "fire", "touch monstre_" + n + " shoot_collider_1(Clone)");
+            string touch = "touch monstre_" + n + " shoot_collider_1(Clone)";
+            List<string> hit = host.Runs("wait 0.5", "fire", touch);
             Assert.Contains("monstre_" + n + ": plays \"tombe\"", hit);
             Assert.Contains("monstre_light_" + n + ": shows material[1]", hit);
+            Assert.DoesNotContain("monstre_" + n + ": plays \"tombe\"", host.Runs("wait 0.5", "fire", touch));
         }
-        Assert.DoesNotContain(host.Run("wait 5"), l => l.Contains("monstre_spown") || l.Contains("material[0]"));
-        List<string> shown = host.Run("wait 4");
+        Assert.DoesNotContain(host.Run("wait 3"), l => l.Contains("monstre_spown") || l.Contains("material[0]"));
+        List<string> shown = host.Run("wait 5.5");
         for (int n = 1; n <= 4; n++)
         {
-            Assert.Contains("monstre_" + n + ": plays \"monstre_spown_" + n + "\"", shown);
+            Assert.Single(shown, l => l == "monstre_" + n + ": plays \"monstre_spown_" + n + "\"");
             Assert.Contains("monstre_light_" + n + ": shows material[0]", shown);
             Assert.Contains("monstre_" + n + ": plays \"monstre_" + n + "\"", shown);
         }

@@ -23,7 +23,7 @@ namespace UnityEngine
         public static int frame;
         static float time;
 
-        class Timer { public float due; public GameObject owner; public Action action; }
+        class Timer { public float due; public GameObject owner; public Action action; public MonoBehaviour by; public string method; }
         static readonly List<Timer> timers = new List<Timer>();
         static readonly List<(GameObject, GameObject)> contacts = new List<(GameObject, GameObject)>();
         internal static readonly HashSet<GameObject> destroying = new HashSet<GameObject>();
@@ -53,8 +53,10 @@ namespace UnityEngine
         /// <summary>A contact that the next frame's physics step reports to both objects.</summary>
         public static void Touch(GameObject a, GameObject b) => contacts.Add((a, b));
 
-        internal static void Schedule(GameObject owner, float delay, Action action) =>
-            timers.Add(new Timer { due = time + delay, owner = owner, action = action });
+        internal static void Schedule(GameObject owner, float delay, Action action, MonoBehaviour by = null, string method = null) =>
+            timers.Add(new Timer { due = time + delay, owner = owner, action = action, by = by, method = method });
+
+        internal static bool Waiting(MonoBehaviour by, string method) => timers.Any(t => t.by == by && t.method == method);
 
         /// <summary>Calls a behaviour's message by its exact name, if it has one; a script's
         /// exception goes to the console and the frame goes on.</summary>

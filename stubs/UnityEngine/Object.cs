@@ -95,8 +95,11 @@ namespace UnityEngine
         /// <summary>Calls the named method of this behaviour after time seconds of scaled time.</summary>
         public void Invoke(string methodName, float time)
         {
-            Engine.Schedule(gameObject, time, () => Engine.Send(this, methodName, true));
+            Engine.Schedule(gameObject, time, () => Engine.Send(this, methodName, true), this, methodName);
         }
+
+        /// <summary>Whether an Invoke of the named method is still waiting.</summary>
+        public bool IsInvoking(string methodName) => Engine.Waiting(this, methodName);
 
         public static void print(object message) => Engine.log.Add(message.ToString());
 
