@@ -29,13 +29,13 @@ public class crista_spown_player : MonoBehaviour
         {
             // Cleared first so that this burst fires only once per pickup.
             collision_cristal.cristalDestroy = 0.0f;
-            Rigidbody r = Instantiate(c_a_1, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_2, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_3, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_4, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_5, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_6, spowner_cristal_player.position, spowner_cristal_player.rotation);
-            r = Instantiate(c_a_7, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_1, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_2, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_3, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_4, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_5, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_6, spowner_cristal_player.position, spowner_cristal_player.rotation);
+            Instantiate(c_a_7, spowner_cristal_player.position, spowner_cristal_player.rotation);
             cristalSound.Play();
         }
     }

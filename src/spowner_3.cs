@@ -24,7 +24,7 @@ public class spowner_3 : MonoBehaviour
             }
             else
             {
-                Rigidbody r = Instantiate(cristal, spowner.position, spowner.rotation);
+                Instantiate(cristal, spowner.position, spowner.rotation);
                 collision_cristal.randomNumber = 0.0f;
                 // Records this spawner as the last one used.
                 collision_cristal.cristalCheck = 3.0f;
