@@ -43,10 +43,8 @@ public class total_score : MonoBehaviour {
 
 		print ("clic button 2");
 
-		string name= stringToEdit;
-
 		// Sends the score as of the click, paired with the typed nickname.
-		Highscores.AddNewHighscore(name, totalScore);
+		Highscores.AddNewHighscore(stringToEdit, totalScore);
 
 	}
 
