@@ -76,7 +76,7 @@ public class PauseGame : MonoBehaviour
             Time.timeScale = 1;
             touche_pause = 0;
             Cursor.visible = false;
-            Cursor.lockState = CursorLockMode.Locked; ;
+            Cursor.lockState = CursorLockMode.Locked;
         }
     }
 }
